@@ -225,6 +225,7 @@ namespace mems_fx3lp
 
         private void device_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            res2.IsEnabled = true;
 
             // The axis mode must be chosen first. Choosing a device before that only shows a
             // message.
@@ -495,8 +496,7 @@ namespace mems_fx3lp
                 g4.Content = "";
                 res1.Content = "Full Resolution";
                 res2.Content = "";
-                // Disabling res2 here is never undone in the shown handlers, so the option stays
-                // disabled after switching to another device.
+                // res2 is enabled again at the start of this handler when another device is chosen.
                 res2.IsEnabled = false;
                 Offset = 0.035;
                 switch (gset.SelectedIndex)
@@ -1483,7 +1483,7 @@ namespace mems_fx3lp
             // refused.
             if (gset.SelectedIndex == -1)
             {
-                MessageBox.Show("Please Select Device");
+                MessageBox.Show("Please Select g Settings");
 
             }
 

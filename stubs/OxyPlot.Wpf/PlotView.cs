@@ -34,7 +34,7 @@ namespace OxyPlot.Wpf
         /// Updates the bound model (its axes and series data when updateData is true) and
         /// invalidates the control.
         /// </summary>
-        public void InvalidatePlot(bool updateData = true)
+        public void InvalidatePlot(bool updateData)
         {
             if (Model != null)
             {

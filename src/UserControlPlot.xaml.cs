@@ -268,11 +268,11 @@ namespace mems_fx3lp
             }
             else if (device.SelectedIndex == 1) {
 
-                // This device offers only three g ranges, so g4 keeps whatever label the previous
-                // device gave it.
+                // This device offers only three g ranges, so g4 is left blank.
                 g1.Content = "1 g";
                 g2.Content = "2 g";
                 g3.Content = "4 g";
+                g4.Content = "";
                 Offset = 0.125;
 
                 switch (gset.SelectedIndex)
@@ -592,6 +592,7 @@ namespace mems_fx3lp
                     g1.Content = "1 g";
                     g2.Content = "2 g";
                     g3.Content = "4 g";
+                    g4.Content = "";
 
                     Offset = 0.125;
 
@@ -1042,6 +1043,7 @@ namespace mems_fx3lp
             seriesW.Points.Clear();
             seriesZ.Points.Clear();
             seriesJ.Points.Clear();
+            seriesActual?.Points.Clear();
 
             res.Visibility = Visibility.Hidden;
             sensitivity.Visibility = Visibility.Hidden;
@@ -1057,8 +1059,8 @@ namespace mems_fx3lp
             AccelerationPlot2.InvalidatePlot(true);
 
 
-            // Create a new controller
-            OxyPlot.PlotController plotController = new PlotController();
+            // Configure the controller that the PlotViews share
+            OxyPlot.PlotController plotController = ChartController;
 
             // Unbind the mouse wheel.
             plotController.UnbindMouseWheel();
@@ -1289,6 +1291,11 @@ namespace mems_fx3lp
 
                 MessageBox.Show("Please Select g Settings");
             }
+            else if (Resolution.SelectedIndex == -1)
+            {
+
+                MessageBox.Show("Please Select Resolution Settings");
+            }
             else
             {
                 // Choosing the offset axis redraws the error curve with the current offset text.
@@ -1418,7 +1425,7 @@ namespace mems_fx3lp
 
             }
 
-            else if (float.Parse(range.Text) <= 0)
+            else if (!float.TryParse(range.Text, out float value) || value <= 0)
             {
                 MessageBox.Show("Below minimum Angle Range (1-90 degrees) ");
                 range.Clear();
@@ -1455,7 +1462,7 @@ namespace mems_fx3lp
 
             }
 
-            else if (float.Parse(offg.Text) < 1)
+            else if (!float.TryParse(offg.Text, out float value) || value < 1)
             {
                 MessageBox.Show("Below minimum offset value (1-999 mg) ");
                 offg.Clear();
@@ -1525,6 +1532,7 @@ namespace mems_fx3lp
                     g1.Content = "1 g";
                     g2.Content = "2 g";
                     g3.Content = "4 g";
+                    g4.Content = "";
 
                     Offset = 0.125;
                     switch (gset.SelectedIndex)

@@ -4,7 +4,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
-using OxyPlot;
 
 [assembly: XmlnsDefinition("http://oxyplot.org/wpf", "OxyPlot.Wpf")]
 

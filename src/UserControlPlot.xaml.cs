@@ -887,12 +887,10 @@ namespace mems_fx3lp
             // 514 points. The smallest table value, 3.9e-06, gives about 512821 steps, and that
             // many points go into one series.
             double A = 2 / Res;
-            double B = 180 / Res;
 
             // Convert.ToInt32 rounds to the nearest integer and sends halves to the even
             // neighbour; it does not truncate. The last sample can therefore land slightly past -1
             // g, as with 1 - 0.0039 * 513 = -1.0007.
-            int numinteger = Convert.ToInt32(B);
             int numinte = Convert.ToInt32(A);
 
             
@@ -901,7 +899,6 @@ namespace mems_fx3lp
             double[] thetaX = new double[(numinte + 1)];
             double[] Ay = new double[(numinte + 1)];
             double[] thetaY = new double[(numinte + 1)];
-            double[] nnx = new double[(numinte + 1)];
             double[] dblANS = new double[(numinte + 1)];
             double[] dblBNS = new double[(numinte + 1)];
             double[] dblCNS = new double[(numinte + 1)];
@@ -916,7 +913,6 @@ namespace mems_fx3lp
             { 
              seriesY = new LineSeries();
              seriesY.Title = "1-Axis";
-             seriesY.Color = OxyColors.Red;
              seriesY.Color = OxyColors.Red;
              plot1.Series.Add(seriesY);
                 
@@ -960,7 +956,6 @@ namespace mems_fx3lp
                     Ax[i] = 1 - (Res * i);
                     // Scaling by 90 turns the 1 to -1 sweep into a 90 to -90 degree sweep. For
                     // example, Res 0.0039 at i = 100 gives Ax = 0.61 and an angle of 54.9 degrees.
-                    nnx[i] = 90 * Ax[i];
                     thetaX[i] = 90 * Ax[i];
                     dblANS[i] = Math.Sin(thetaX[i] * Math.PI / 180);
                     dblBNS[i] = Math.Cos(thetaX[i] * Math.PI / 180);
@@ -1059,15 +1054,12 @@ namespace mems_fx3lp
             AccelerationPlot2.InvalidatePlot(true);
 
 
-            // Configure the controller that the PlotViews share
-            OxyPlot.PlotController plotController = ChartController;
-
-            // Unbind the mouse wheel.
-            plotController.UnbindMouseWheel();
+            // Configure the controller that the PlotViews share. Unbind the mouse wheel.
+            ChartController.UnbindMouseWheel();
             
 
             // Bind the mouse wheel to the Zoom Wheel command.
-            plotController.BindMouseWheel(OxyModifierKeys.Shift, PlotCommands.ZoomWheel);
+            ChartController.BindMouseWheel(OxyModifierKeys.Shift, PlotCommands.ZoomWheel);
            
 
             switch (Axis.SelectedIndex)
@@ -1087,7 +1079,7 @@ namespace mems_fx3lp
                     labelstep.Visibility = Visibility.Visible;
                     step.Visibility = Visibility.Visible;
                     sensitivity.Visibility = Visibility.Visible;
-                    sensitivity.Text = ("0");
+                    sensitivity.Text = "0";
                     AccelerationPlot.Visibility = Visibility.Visible;
                     AccelerationPlot2.Visibility = Visibility.Hidden;
                     range.Visibility = Visibility.Visible;
@@ -1238,12 +1230,7 @@ namespace mems_fx3lp
                  // The reported sensitivity is the change at the lower edge of the range. There
                  // the angle is farthest from level, so for a symmetric range it is the smallest
                  // change across the whole plotted curve.
-                 double num1 = sensi[0];
-
-
-                 double sens = num1 * 1000;
-                 // num1 is a fraction of a g, so this rounds to zero for any realistic step.
-                 int num2 = Convert.ToInt32(num1);
+                 double sens = sensi[0] * 1000;
                   sensitivity.Text = sens.ToString("0.0000");
 
              }
@@ -1339,16 +1326,12 @@ namespace mems_fx3lp
            res.Text = thetaRes.ToString("0.0000");
 
             double A = 2 / Res;
-            double B = 180 / Res;
 
-            int numinteger = Convert.ToInt32(B);
             int numinte = Convert.ToInt32(A);
 
-            double[] Ax = new double[(numinte + 1)];
             double[] thetaX = new double[(numinte + 1)];
             double[] Ay = new double[(numinte + 1)];
             double[] thetaY = new double[(numinte + 1)];
-            double[] nnx = new double[(numinte + 1)];
             double[] dblANS = new double[(numinte + 1)];
             double[] dblBNS = new double[(numinte + 1)];
             double[] dblCNS = new double[(numinte + 1)];

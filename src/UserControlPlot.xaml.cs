@@ -891,18 +891,18 @@ namespace mems_fx3lp
             // Convert.ToInt32 rounds to the nearest integer and sends halves to the even
             // neighbour; it does not truncate. The last sample can therefore land slightly past -1
             // g, as with 1 - 0.0039 * 513 = -1.0007.
-            int numinte = Convert.ToInt32(A);
+            int lsbSteps = Convert.ToInt32(A);
 
             
 
-            double[] Ax = new double[(numinte + 1)];
-            double[] thetaX = new double[(numinte + 1)];
-            double[] Ay = new double[(numinte + 1)];
-            double[] thetaY = new double[(numinte + 1)];
-            double[] dblANS = new double[(numinte + 1)];
-            double[] dblBNS = new double[(numinte + 1)];
-            double[] dblCNS = new double[(numinte + 1)];
-            double[] dblDNS = new double[(numinte + 1)];
+            double[] Ax = new double[(lsbSteps + 1)];
+            double[] thetaX = new double[(lsbSteps + 1)];
+            double[] Ay = new double[(lsbSteps + 1)];
+            double[] thetaY = new double[(lsbSteps + 1)];
+            double[] dblANS = new double[(lsbSteps + 1)];
+            double[] dblBNS = new double[(lsbSteps + 1)];
+            double[] dblCNS = new double[(lsbSteps + 1)];
+            double[] dblDNS = new double[(lsbSteps + 1)];
  
             
 
@@ -916,7 +916,7 @@ namespace mems_fx3lp
              seriesY.Color = OxyColors.Red;
              plot1.Series.Add(seriesY);
                 
-                for (int i = 0; i <= numinte; i++)
+                for (int i = 0; i <= lsbSteps; i++)
                 {
                     // Ay runs from 1 g down to about -1 g in steps of Res. Any value below -1
                     // makes Math.Asin return NaN for that point.
@@ -951,7 +951,7 @@ namespace mems_fx3lp
                     plot1.Series.Add(seriesX);
                     plot1.Series.Add(seriesY);
  
-                for (int i = 0; i <= numinte; i++)
+                for (int i = 0; i <= lsbSteps; i++)
                 {
                     Ax[i] = 1 - (Res * i);
                     // Scaling by 90 turns the 1 to -1 sweep into a 90 to -90 degree sweep. For
@@ -1189,24 +1189,24 @@ namespace mems_fx3lp
              else
              {
                  seriesJ.Points.Clear();
-                 // num is the count of Step-sized increments across the symmetric range from
-                 // -range to +range. For example, range 45 with Step 0.5 gives 180 points.
-                 double num = (double.Parse(range.Text) * 2) / Step;
+                 // stepCount is the count of Step-sized increments across the symmetric range
+                 // from -range to +range. For example, range 45 with Step 0.5 gives 180 points.
+                 double stepCount = (double.Parse(range.Text) * 2) / Step;
 
-                 int numinteger = Convert.ToInt32(num);
+                 int pointCount = Convert.ToInt32(stepCount);
 
-                 double[] theta1 = new double[numinteger];
-
-
-                 double[] d2 = new double[numinteger];
-                 double[] sensi = new double[numinteger];
+                 double[] theta1 = new double[pointCount];
 
 
-                 for (int n = 0; n < numinteger; n++)
+                 double[] d2 = new double[pointCount];
+                 double[] sensi = new double[pointCount];
+
+
+                 for (int n = 0; n < pointCount; n++)
                  {
-                     // Angles start at -range and climb by Step. num * Step / 2 equals the entered
-                     // range, so for range 45 the first angle is -45.
-                     theta1[n] = -(num * Step / 2) + Step * n;
+                     // Angles start at -range and climb by Step. stepCount * Step / 2 equals the
+                     // entered range, so for range 45 the first angle is -45.
+                     theta1[n] = -(stepCount * Step / 2) + Step * n;
 
 
 
@@ -1327,21 +1327,21 @@ namespace mems_fx3lp
 
             double A = 2 / Res;
 
-            int numinte = Convert.ToInt32(A);
+            int lsbSteps = Convert.ToInt32(A);
 
-            double[] thetaX = new double[(numinte + 1)];
-            double[] Ay = new double[(numinte + 1)];
-            double[] thetaY = new double[(numinte + 1)];
-            double[] dblANS = new double[(numinte + 1)];
-            double[] dblBNS = new double[(numinte + 1)];
-            double[] dblCNS = new double[(numinte + 1)];
-            double[] dblDNS = new double[(numinte + 1)];
+            double[] thetaX = new double[(lsbSteps + 1)];
+            double[] Ay = new double[(lsbSteps + 1)];
+            double[] thetaY = new double[(lsbSteps + 1)];
+            double[] dblANS = new double[(lsbSteps + 1)];
+            double[] dblBNS = new double[(lsbSteps + 1)];
+            double[] dblCNS = new double[(lsbSteps + 1)];
+            double[] dblDNS = new double[(lsbSteps + 1)];
 
             plot2.Axes.Clear();
             plot2.Axes.Add(new LinearAxis { Position = AxisPosition.Left, MajorGridlineStyle = LineStyle.Solid, MinorGridlineStyle = LineStyle.Dot, Title = "Calculated Angle Error (degree)" });
             plot2.Axes.Add(new LinearAxis { Position = AxisPosition.Bottom, MajorGridlineStyle = LineStyle.Solid, MinorGridlineStyle = LineStyle.Dot, Title = "Inclination (degree)", Minimum = -100, Maximum = 100 });
 
-            for (int i = 0; i < (numinte + 1); i++)
+            for (int i = 0; i < (lsbSteps + 1); i++)
             {
 
                     // The offset text is read and converted from mg to g once per sample, and it
@@ -1377,14 +1377,14 @@ namespace mems_fx3lp
                     if (AxisSelect.SelectedIndex == 0)
                     {
 
-                        dblDNS[numinte] = -90;
+                        dblDNS[lsbSteps] = -90;
 
                     }
 
                     // The true angle of the final sample is pinned to -90 as well. This keeps the
                     // error at the end point measured against the same -90 edge that the 2-axis
                     // output plot uses.
-                    if (i == numinte)
+                    if (i == lsbSteps)
                      {
                          thetaY[i] = -90;
                      }
